@@ -40,14 +40,14 @@ namespace ValdaRix.Viewer.UserControls {
 
         private bool _isHidden = true;
         public bool IsHidden {
-            get { return _isHidden;; }
+            get { return _isHidden; }
             set { _isHidden = value; }
         }
 
         private Size _gridSize;
         public Size GridSize {
             get { return _gridSize; }
-            set { _gridSize =  value; }
+            set { _gridSize = value; }
         }
 
         public delegate void SelectionChangedHandler(object sender, EventArgs e);
@@ -181,10 +181,10 @@ namespace ValdaRix.Viewer.UserControls {
             get { return _seriesUID; }
             set { _seriesUID = value; }
         }
-        private DataGridViewRow _selectedSeriesRow ;
+        private DataGridViewRow _selectedSeriesRow;
         public DataGridViewRow SelectedSeriesRow {
-            get { return _selectedSeriesRow ; }
-            set { _selectedSeriesRow  = value; }
+            get { return _selectedSeriesRow; }
+            set { _selectedSeriesRow = value; }
         }
     }
 }
