@@ -107,8 +107,7 @@ namespace ValdaRix.Viewer.UserControls {
             dataGridView1.Refresh();
             // After this sort, grid row order can differ from SeriesList order. The hidden
             // SeriesInstanceUID cell ties a row back to its series.
-            DataGridViewColumn dgvc = dataGridView1.Columns[SeriesNumber.Name];
-            dataGridView1.Sort(dgvc, ListSortDirection.Ascending);
+            dataGridView1.Sort(dataGridView1.Columns[SeriesNumber.Name], ListSortDirection.Ascending);
             StudyUID = StudyInstanceUID;
         }
 
