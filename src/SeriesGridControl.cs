@@ -139,7 +139,7 @@ namespace ValdaRix.Viewer.UserControls {
         /// counts as 0. Other columns compare as ordinary strings.
         /// </summary>
         private void dataGridView1_SortCompare(object sender, DataGridViewSortCompareEventArgs e) {
-            if (e.Column.Name != "SeriesNumber") {
+            if (e.Column.Name != SeriesNumber.Name) {
                 e.SortResult = String.Compare(e.CellValue1.ToString(), e.CellValue2.ToString());
             } else {
                 int cell1Value = 0;
